@@ -1,0 +1,166 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using libZPlay;
+
+namespace MusicFlacs
+{
+    public partial class formInfo : Form
+    {
+        /// <summary>
+        /// Holds the caller only when it is a formMusicFlacs; any other form leaves this null and
+        /// closing the window then fails.
+        /// </summary>
+        public formInfo(Form form)
+        {
+            this.form = form as formMusicFlacs;
+            InitializeComponent();
+            // Publishes these two boxes through Data so other code can set the file name and
+            // trigger a list refresh from outside.
+            Data.infoTextBoxFilename = textBoxFilename;
+            Data.infoTextBoxRefeshList = textBoxRefeshList;
+        }
+
+        private void formInfo_Load(object sender, EventArgs e)
+        {
+            this.Left = Data.viewsLeft;
+            this.Top = Data.viewsTop;
+        }
+
+        private void readList()
+        {
+            numberCd = 0;
+            numberAlbum = 0;
+            numberTitle = 0;
+
+            listBoxTitles.Items.Clear();
+            for (int i = 0; i < Data.listIndex.Count; i++)
+            {
+                string item = Data.listIndex[i];
+                if (item.Contains("@0")) numberCd++;
+                if (item.Contains("@1")) numberAlbum++;
+                if (item.Contains("@2"))
+                {
+                    numberTitle++;
+                    // Only tracks under the current CD folder are listed, though all tracks are
+                    // counted.
+                    if (item.Contains(Data.cd + @"\"))
+                    {
+                        Data.structExtract info = Data.extractFilename(item);
+                        // Each item is "title<TAB>indexEntry". Sorting then runs by title, and the
+                        // tab keeps the full entry for later lookup.
+                        listBoxTitles.Items.Add(info.title + "\t" + item);
+                    }
+                }
+            }
+
+            textBoxNumberCd.Text = numberCd.ToString();
+            textBoxNumberAlbum.Text = numberAlbum.ToString();
+            textBoxNumberTitle.Text = numberTitle.ToString();
+            labelTitles.Text = listBoxTitles.Items.Count.ToString() + " Titles from Albums";
+        }
+
+        private void listBoxTitles_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            if (e.Index != -1)
+            {
+                // Only the part before the tab is drawn, so the index entry stays hidden.
+                var listbox = listBoxTitles.Items[e.Index].ToString();
+                var values = listbox.Split('\t');
+                e.DrawBackground();
+                var rectangle = e.Bounds;
+                var color = System.Drawing.Color.Black;
+                if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
+                    color = System.Drawing.Color.White;
+                var brush = new SolidBrush(color);
+                e.Graphics.DrawString(values[0], e.Font, brush, e.Bounds);
+                e.DrawFocusRectangle();
+            }
+        }
+
+        private void listBoxTitles_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string values = listBoxTitles.Items[listBoxTitles.SelectedIndex].ToString();
+            string[] item = values.Split('\t');
+            // Drops the two-character level marker, for example "x.flac@2" becomes "x.flac".
+            string filename = item[1].Substring(0, item[1].Length - 2);
+            textBoxFilename.Text = filename;
+
+            ZPlay player;
+            TID3InfoEx id3IInfo = new TID3InfoEx();
+            player = new ZPlay();
+            player.OpenFile(filename, TStreamFormat.sfAutodetect);
+            // The tag labels change only when tags load; otherwise they keep the previous track's
+            // values.
+            if (player.LoadID3Ex(ref id3IInfo, true))
+            {
+                labelId3Title.Text = id3IInfo.Title;
+                labelId3Artist.Text = id3IInfo.Artist;
+                labelId3Year.Text = id3IInfo.Year;
+                labelId3Album.Text = id3IInfo.Album;
+                labelId3Track.Text = id3IInfo.Track;
+            }
+        }
+
+        private DateTime lastKeyPress;
+        private string searchString;
+        void listBoxTitles_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            DateTime curTime = DateTime.Now;
+            // Keys typed within 1.5 seconds of each other build one search prefix; a longer pause
+            // starts a new one.
+            if ((curTime - lastKeyPress).TotalSeconds >= 1.5)
+                searchString = String.Empty;
+            searchString += e.KeyChar;
+
+            for (int idx = 0; idx < listBoxTitles.Items.Count; idx++)
+            {
+                string item = listBoxTitles.Items[idx].ToString();
+                // Leading zeros are skipped so a numbered title matches on its first letter. The
+                // typed text is not lowered, so upper-case keys never match.
+                if (item.TrimStart('0').ToLower().StartsWith(searchString))
+                {
+                    listBoxTitles.SelectedIndex = idx;
+                    break;
+                }
+            }
+            lastKeyPress = curTime;
+            e.Handled = true;
+        }
+
+        private void formInfo_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            form.infoClose();
+        }
+
+        /// <summary>
+        /// Runs whenever the hidden text box's text changes, so setting it elsewhere acts as a
+        /// refresh signal.
+        /// </summary>
+        private void textBoxRefeshList_TextChanged(object sender, EventArgs e)
+        {
+            readList();
+            int pos = 0;
+            for (int i = 0; i < listBoxTitles.Items.Count; i++)
+            {
+                string item = listBoxTitles.Items[i].ToString();
+                string[] items = item.Split('\t');
+                Data.structExtract info = Data.extractFilename(items[1]);
+                string search = info.album + info.nummer + info.artist + info.title;
+                // The last item whose joined tags equal Data.title wins; with no match the first
+                // item is selected.
+                if (Data.title == search) pos = i;
+            }
+            if (listBoxTitles.Items.Count > 0) listBoxTitles.SelectedIndex = pos;
+        }
+
+        private void buttonAccept_Click(object sender, EventArgs e)
+        {
+            // Text holds the whole selected item, so the part after the tab is the index entry
+            // that is passed on.
+            string song = listBoxTitles.Text;
+            string[] items = song.Split('\t');
+            form.infoTitlesSelect(items[1]);
+        }
+    }
+}
