@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using libZPlay;
 
@@ -44,7 +45,7 @@ namespace MusicFlacs
                     numberTitle++;
                     // Only tracks under the current CD folder are listed, though all tracks are
                     // counted.
-                    if (item.Contains(Data.cd + @"\"))
+                    if (item.Contains(Data.cd + Path.DirectorySeparatorChar))
                     {
                         Data.structExtract info = Data.extractFilename(item);
                         // Each item is "title<TAB>indexEntry". Sorting then runs by title, and the

@@ -6,6 +6,7 @@ namespace MusicFlacs {
   using System.Windows.Forms;
   using System.Diagnostics;
   using System.Threading;
+  using System.IO;
 
   public class formMusicFlacs : System.Windows.Forms.Form {
     #region Create01
@@ -946,9 +947,9 @@ namespace MusicFlacs {
       Data.structExtract extraction = Data.extractFilename(item);
       int j;
       int cdIndex = 0;
-      // Throws if item contains no backslash, since Substring would then get -1; the cd computed
+      // Throws if item contains no path separator, since Substring would then get -1; the cd computed
       // here is not used afterwards.
-      j = item.IndexOf("\\");
+      j = item.IndexOf(Path.DirectorySeparatorChar);
       string cd = item.Substring(0, j);
       for (j = 0; j < listBoxCd.Items.Count; j++) {
         if (listBoxCd.Items[j].ToString() == extraction.cd)
@@ -994,7 +995,7 @@ namespace MusicFlacs {
         for (int i = 0; i < Data.listIndex.Count; i++) {
           string str1 = Data.listIndex[i];
           if (str1.Contains("@2")) {
-            int j = str1.LastIndexOf("\\");
+            int j = str1.LastIndexOf(Path.DirectorySeparatorChar);
             string str2 = str1.Substring(j, str1.Length - j - 7);
             string[] a = str2.Split(new string[] { " - " }, StringSplitOptions.None);
             int b = a.Length;
@@ -1263,7 +1264,7 @@ namespace MusicFlacs {
       toolStripComboBoxSelection.Items.Clear();
       toolStripComboBoxSelection.Items.Add("All");
       for (int j = 0; j < Data.listPath.Count; j++) {
-        string[] tmp = Data.listPath[j].Split('\\');
+        string[] tmp = Data.listPath[j].Split(Path.DirectorySeparatorChar);
         // The combo shows "All" at index 0, then the last folder name of each source path. That
         // keeps index i+1 aligned with listPath[i], and the index is stored as Data.selection.
         toolStripComboBoxSelection.Items.Add(tmp[tmp.Length - 1]);
@@ -1283,7 +1284,7 @@ namespace MusicFlacs {
         // In index entries, "@0", "@1" and "@2" tag the cd, album and title levels. The last path
         // segment, minus its 2-character tag, is what gets listed.
         if (str.Contains("@0")) {
-          int i = str.LastIndexOf("\\");
+          int i = str.LastIndexOf(Path.DirectorySeparatorChar);
           listBoxCd.Items.Add(str.Substring(i + 1, str.Length - i - 3));
         }
       }
@@ -1333,10 +1334,10 @@ namespace MusicFlacs {
       listBoxAlbum.Items.Clear();
       for (int j = 0; j < Data.listIndex.Count; j++) {
         string str = Data.listIndex[j];
-        // Matching uses Contains on "cd\" and "cd\album\", so a name that also appears inside
-        // another path segment can pull in extra entries.
-        if (str.Contains(Data.cd + "\\" ) && str.Contains("@1")) {
-          int i = str.LastIndexOf("\\");
+        // Matching uses Contains on "cd/" and "cd/album/" (with the path separator), so a name
+        // that also appears inside another path segment can pull in extra entries.
+        if (str.Contains(Data.cd + Path.DirectorySeparatorChar) && str.Contains("@1")) {
+          int i = str.LastIndexOf(Path.DirectorySeparatorChar);
           listBoxAlbum.Items.Add(str.Substring(i + 1, str.Length - i - 3));
         }
       }
@@ -1366,7 +1367,7 @@ namespace MusicFlacs {
       listBoxTitle.Items.Clear();
       for (int j = 0; j < Data.listIndex.Count; j++) {
         string str = Data.listIndex[j];
-        if (str.Contains(Data.cd + "\\" + Data.album + "\\") && str.Contains("@2")) {
+        if (str.Contains(Data.cd + Path.DirectorySeparatorChar + Data.album + Path.DirectorySeparatorChar) && str.Contains("@2")) {
           listBoxTitle.Items.Add(str);
         }
       }

@@ -104,8 +104,8 @@ namespace MusicFlacs
 
             foreach (string item in dirs)
             {
-                string test = item.Replace(pathMode + "\\", "");
-                if (!test.Contains("\\"))
+                string test = item.Replace(pathMode + Path.DirectorySeparatorChar, "");
+                if (!test.Contains(Path.DirectorySeparatorChar.ToString()))
                 {
                     progressBarSourceIndex.Value = progress;
                     progress++;
@@ -120,8 +120,8 @@ namespace MusicFlacs
         /// </summary>
         void CalcPath(string item)
         {
-            string del = item.Replace(pathMode + "\\", "");
-            string[] pathArray = del.Split('\\');
+            string del = item.Replace(pathMode + Path.DirectorySeparatorChar, "");
+            string[] pathArray = del.Split(Path.DirectorySeparatorChar);
 
             if (pathArray.Length == 1 && Directory.Exists(item)) 
             {

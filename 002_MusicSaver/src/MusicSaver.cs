@@ -177,7 +177,7 @@ namespace MusicSaver
         {
             string file = Data.listPlaylist[num];
 
-            string[] filename = file.Split('\\');
+            string[] filename = file.Split(Path.DirectorySeparatorChar);
             string fname = filename[filename.Length - 1];
             nr = fname.Substring(0, 2);
             // This assumes a file name like "NN. Artist - Title.ext": four leading characters are
