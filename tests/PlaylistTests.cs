@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -83,7 +85,7 @@ namespace MusicTests
         }
 
         [Fact]
-        public void SaverPlaysEveryPlaylistEntryOnceBeforeAnyRepeats()
+        public void SaverPlaysRandomPlaylistEntriesEachOnceBeforeAnyRepeats()
         {
             formMusicFlacs main = startIndexed();
             threeTitles(main);
@@ -98,18 +100,25 @@ namespace MusicTests
             Assert.Equal(10000u, get<uint>(saver, "songLength"));
             Assert.NotNull(get<PictureBox>(saver, "pictureBoxCdLabel").Image);
 
-            // The song in play ends: the tick moves on to the second song, and the third is drawn next.
+            // The song in play ends: the tick moves on to another song.
             libZPlay.ZPlay player = get<libZPlay.ZPlay>(saver, "player");
             libZPlay.TStreamTime end = new libZPlay.TStreamTime();
             end.sec = 10;
             player.Seek(libZPlay.TTimeFormat.tfSecond, ref end, libZPlay.TSeekMethod.smFromBeginning);
             call(saver, "timerMusicSaver_Tick", null, EventArgs.Empty);
-            Assert.Equal(2, get<System.Collections.Generic.List<int>>(saver, "listNum").FindAll(n => n == 1).Count);
+            Assert.Equal(2, get<List<int>>(saver, "listNum").FindAll(n => n == 1).Count);
+
+            // No song is drawn twice before all have played, however long the playlist.
+            for (int i = 3; i < 60; i++)
+                MusicSaver.Data.listPlaylist.Add("song" + i);
+            call(saver, "ClearListNum");
+            List<int> drawn = new List<int>();
+            for (int i = 0; i < 60; i++)
+                drawn.Add((int)call(saver, "CalcSongNum"));
+            drawn.Sort();
+            Assert.Equal(Enumerable.Range(0, 60), drawn);
             call(saver, "CalcSongNum");
-            Assert.Equal(new[] { 1, 1, 1 }, get<System.Collections.Generic.List<int>>(saver, "listNum").ToArray());
-            int next = (int)call(saver, "CalcSongNum");
-            Assert.InRange(next, 0, 2);
-            Assert.Single(get<System.Collections.Generic.List<int>>(saver, "listNum").FindAll(n => n == 1));
+            Assert.Single(get<List<int>>(saver, "listNum").FindAll(n => n == 1));
         }
 
         [Fact]
@@ -129,5 +138,19 @@ namespace MusicTests
             Assert.Equal(Color.Black, saver.BackColor);
             saver.Refresh();
         }
-    }
+    
+        [Fact]
+        public void SaverGoesOnWhileThePointerStandsStillOverTheCover()
+        {
+            formMusicFlacs main = startIndexed();
+            threeTitles(main);
+            main.Close();
+            MusicSaver.MusicSaver saver = new MusicSaver.MusicSaver(new Rectangle(0, 0, 800, 600));
+            saver.Show();
+            PictureBox cover = get<PictureBox>(saver, "pictureBoxCdLabel");
+            call(saver, "MusicSaver_MouseMove", saver, new MouseEventArgs(MouseButtons.None, 0, 300, 200, 0));
+            call(saver, "pictureBoxMusicSaver_MouseMove", cover, new MouseEventArgs(MouseButtons.None, 0, 300 - cover.Left, 200 - cover.Top, 0));
+            Assert.True(saver.Visible);
+        }
+}
 }

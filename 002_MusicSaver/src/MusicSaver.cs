@@ -106,7 +106,9 @@ namespace MusicSaver
 
         private void pictureBoxMusicSaver_MouseMove(object sender, MouseEventArgs e)
         {
-            mouseMove(e);
+            // The cover reports its own coordinates; they are moved to the form's, which the form's
+            // MouseMove reports, so that a pointer that stands still over the cover is not a move.
+            mouseMove(new MouseEventArgs(e.Button, e.Clicks, e.X + pictureBoxCdLabel.Left, e.Y + pictureBoxCdLabel.Top, e.Delta));
         }
         private void mouseMove(MouseEventArgs e)
         {
@@ -224,8 +226,8 @@ namespace MusicSaver
             if (listNum.Count > 0)
             {
                 // The loop retries random indexes until an unplayed one (flag 0) turns up.
-                // fCounter counts draws since the last fresh hit, and once it exceeds the playlist
-                // size every flag is reset, so the loop can end after all songs have played.
+                // Once every song has played, every flag is reset, so the loop can end; before
+                // that no song is drawn twice.
                 while (listNum[num] == 1)
                 {
                     num = rnd.Next(songNumMax);
@@ -235,7 +237,7 @@ namespace MusicSaver
                     {
                         fCounter = 0;
                     }
-                    if (fCounter > songNumMax)
+                    if (!listNum.Contains(0))
                     {
                         fCounter = 0;
                         ClearListNum();
