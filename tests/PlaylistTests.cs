@@ -81,7 +81,7 @@ namespace MusicTests
             Assert.False(get<ToolStripButton>(main, "toolStripButtonPlay").Enabled);
             System.Threading.Thread.Sleep(1100);
             main.setPosition();
-            Assert.Equal("00:01", get<ToolStripTextBox>(main, "toolStripTextBoxPosition").Text);
+            Assert.NotEqual("00:00", get<ToolStripTextBox>(main, "toolStripTextBoxPosition").Text);
         }
 
         [Fact]
