@@ -41,6 +41,21 @@ namespace MusicTests
             return playlist;
         }
 
+        /// <summary>
+        /// Indexes the collection in MusicFlacs, with or without a playlist of three titles made
+        /// there, closes it and starts the saver.
+        /// </summary>
+        private MusicSaver.MusicSaver startSaver(bool withPlaylist)
+        {
+            formMusicFlacs main = startIndexed();
+            if (withPlaylist)
+                threeTitles(main);
+            main.Close();
+            MusicSaver.MusicSaver saver = new MusicSaver.MusicSaver(new Rectangle(0, 0, 800, 600));
+            saver.Show();
+            return saver;
+        }
+
         [Fact]
         public void PlaylistAddsAsksBeforeADuplicateDeletesAndIsSavedForTheNextOpening()
         {
@@ -87,12 +102,7 @@ namespace MusicTests
         [Fact]
         public void SaverPlaysRandomPlaylistEntriesEachOnceBeforeAnyRepeats()
         {
-            formMusicFlacs main = startIndexed();
-            threeTitles(main);
-            main.Close();
-
-            MusicSaver.MusicSaver saver = new MusicSaver.MusicSaver(new Rectangle(0, 0, 800, 600));
-            saver.Show();
+            MusicSaver.MusicSaver saver = startSaver(true);
             Assert.Equal(3, MusicSaver.Data.listPlaylist.Count);
             Assert.All(MusicSaver.Data.listPlaylist, file => Assert.True(File.Exists(file)));
             string shown = get<string>(saver, "nr") + ". " + get<string>(saver, "artist") + " - " + get<string>(saver, "title") + ".flac";
@@ -124,15 +134,13 @@ namespace MusicTests
         [Fact]
         public void SaverWithoutAPlaylistFileSaysSoAndShowsABlackScreen()
         {
-            startIndexed().Close();
             string message = null;
             whenShown(f => f.Text == "MusicSaver" && !(f is MusicSaver.MusicSaver), box =>
             {
                 message = box.Text;
                 box.Close();
             });
-            MusicSaver.MusicSaver saver = new MusicSaver.MusicSaver(new Rectangle(0, 0, 800, 600));
-            saver.Show();
+            MusicSaver.MusicSaver saver = startSaver(false);
             Assert.Equal("MusicSaver", message);
             Assert.Empty(MusicSaver.Data.listPlaylist);
             Assert.Equal(Color.Black, saver.BackColor);
@@ -142,11 +150,7 @@ namespace MusicTests
         [Fact]
         public void SaverGoesOnWhileThePointerStandsStillOverTheCover()
         {
-            formMusicFlacs main = startIndexed();
-            threeTitles(main);
-            main.Close();
-            MusicSaver.MusicSaver saver = new MusicSaver.MusicSaver(new Rectangle(0, 0, 800, 600));
-            saver.Show();
+            MusicSaver.MusicSaver saver = startSaver(true);
             PictureBox cover = get<PictureBox>(saver, "pictureBoxCdLabel");
             call(saver, "MusicSaver_MouseMove", saver, new MouseEventArgs(MouseButtons.None, 0, 300, 200, 0));
             call(saver, "pictureBoxMusicSaver_MouseMove", cover, new MouseEventArgs(MouseButtons.None, 0, 300 - cover.Left, 200 - cover.Top, 0));

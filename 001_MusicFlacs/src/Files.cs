@@ -29,10 +29,11 @@ namespace MusicFlacs
 
         public static void openInit()
         {
-            if (!File.Exists(iniName()))
+            string name = iniName();
+            if (!File.Exists(name))
                 return;
             Data.listPath.Clear();
-            foreach (string line in File.ReadAllLines(iniName()))
+            foreach (string line in File.ReadAllLines(name))
             {
                 int i = line.IndexOf('=');
                 if (i < 0)
@@ -78,10 +79,11 @@ namespace MusicFlacs
         public static void openIndex()
         {
             Data.listIndex.Clear();
-            if (!File.Exists(idxName()))
+            string name = idxName();
+            if (!File.Exists(name))
                 return;
             string source = Data.selection > 0 ? Data.listPath[Data.selection - 1] + Path.DirectorySeparatorChar : "";
-            foreach (string entry in File.ReadAllLines(idxName()))
+            foreach (string entry in File.ReadAllLines(name))
             {
                 if (entry.StartsWith(source))
                     Data.listIndex.Add(entry);

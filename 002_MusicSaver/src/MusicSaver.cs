@@ -218,7 +218,6 @@ namespace MusicSaver
         private int CalcSongNum()
         {
             int num;
-            int fCounter = 0;
             int songNumMax = Data.listPlaylist.Count;
             Random rnd = new Random();
             num = rnd.Next(songNumMax);
@@ -231,15 +230,8 @@ namespace MusicSaver
                 while (listNum[num] == 1)
                 {
                     num = rnd.Next(songNumMax);
-                    fCounter++;
-
-                    if (listNum[num] == 0)
-                    {
-                        fCounter = 0;
-                    }
                     if (!listNum.Contains(0))
                     {
-                        fCounter = 0;
                         ClearListNum();
                     }
                 }
