@@ -122,6 +122,7 @@ namespace MusicTests
         {
             formMusicFlacs main = startIndexed();
             ToolStripTextBox position = get<ToolStripTextBox>(main, "toolStripTextBoxPosition");
+            Assert.True(position.TextBox.Width > 5);
             tool(main, "toolStripButtonPlay");
             Thread.Sleep(1100);
             tool(main, "toolStripButtonPause");
@@ -196,7 +197,7 @@ namespace MusicTests
             formMusicFlacs main = startIndexed();
             get<ToolStripComboBox>(main, "toolStripComboBoxSelection").SelectedIndex = 1;
             get<ListBox>(main, "listBoxCd").SelectedItem = "CD2";
-            main.Close();
+            menu(main, "toolStripMenuItemFileExit");
 
             main = start();
             Assert.Equal(new[] { music, music2 }, Data.listPath.ToArray());

@@ -440,13 +440,15 @@ namespace MusicFlacs {
             // toolStripTextBoxPosition
             // 
             this.toolStripTextBoxPosition.Name = "toolStripTextBoxPosition";
-            this.toolStripTextBoxPosition.Size = new System.Drawing.Size(35, 25);
+            this.toolStripTextBoxPosition.Size = new System.Drawing.Size(40, 25);
+            this.toolStripTextBoxPosition.Text = "00:00";
             this.toolStripTextBoxPosition.ToolTipText = "Position";
             // 
             // toolStripTextBoxLength
             // 
             this.toolStripTextBoxLength.Name = "toolStripTextBoxLength";
-            this.toolStripTextBoxLength.Size = new System.Drawing.Size(35, 25);
+            this.toolStripTextBoxLength.Size = new System.Drawing.Size(40, 25);
+            this.toolStripTextBoxLength.Text = "00:00";
             this.toolStripTextBoxLength.ToolTipText = "Length";
             // 
             // toolStripSeparator3
@@ -1148,7 +1150,9 @@ namespace MusicFlacs {
     }
 
     private void fileExit() {
-      Application.Exit();
+      // Close rather than Application.Exit: Mono's Application.Exit skips FormClosed, where the
+      // settings are saved; closing the main window ends the program on both runtimes.
+      Close();
     }
 
     public void Play() {
