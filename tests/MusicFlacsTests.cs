@@ -59,6 +59,12 @@ namespace MusicTests
                 entry(music2, "Best", "AlbumD", "01. Toto - Africa.flac") };
             Array.Sort(expected, StringComparer.Ordinal);
             Assert.Equal(expected, index);
+
+            // A source path gone from disk adds nothing; the others are indexed and saved.
+            Directory.Delete(music2, true);
+            using (formSourcePath dialog = new formSourcePath())
+                call(dialog, "buttonAccept_Click", null, EventArgs.Empty);
+            Assert.Equal(9, Data.listIndex.Count);
         }
     
         [Fact]
@@ -176,11 +182,15 @@ namespace MusicTests
         [Fact]
         public void InfoCountsTheIndexListsTheCdShowsTagsAndAcceptSelects()
         {
+            Directory.CreateDirectory(Path.Combine(music, "CD3", "NoTitles"));
             formMusicFlacs main = startIndexed();
-            get<ListBox>(main, "listBoxCd").SelectedItem = "CD1";
+            get<ListBox>(main, "listBoxCd").SelectedItem = "CD3";
             menu(main, "toolStripMenuItemInfo");
             formInfo info = open<formInfo>();
-            Assert.Equal(new[] { "3", "4", "5" }, new[] { get<TextBox>(info, "textBoxNumberCd").Text, get<TextBox>(info, "textBoxNumberAlbum").Text, get<TextBox>(info, "textBoxNumberTitle").Text });
+            // Accept with an empty list passes nothing on.
+            call(info, "buttonAccept_Click", null, EventArgs.Empty);
+            get<ListBox>(main, "listBoxCd").SelectedItem = "CD1";
+            Assert.Equal(new[] { "4", "5", "5" }, new[] { get<TextBox>(info, "textBoxNumberCd").Text, get<TextBox>(info, "textBoxNumberAlbum").Text, get<TextBox>(info, "textBoxNumberTitle").Text });
             ListBox titles = get<ListBox>(info, "listBoxTitles");
             Assert.Equal(3, titles.Items.Count);
             Assert.Equal(Path.Combine(music, "CD1", "AlbumA", "01. Abba - Waterloo.flac"), get<TextBox>(info, "textBoxFilename").Text);

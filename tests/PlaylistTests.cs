@@ -129,6 +129,18 @@ namespace MusicTests
             Assert.Equal(Enumerable.Range(0, 60), drawn);
             call(saver, "CalcSongNum");
             Assert.Single(get<List<int>>(saver, "listNum").FindAll(n => n == 1));
+
+            // A name without " - " shows whole as the title; a song that fails to open ends at
+            // the next tick.
+            MusicSaver.Data.listPlaylist.Clear();
+            MusicSaver.Data.listPlaylist.Add(Path.Combine(root, "Intro.flac"));
+            MusicSaver.Data.listPlaylist.Add(Path.Combine(root, "02. Gone - Away.flac"));
+            call(saver, "ClearListNum");
+            get<List<int>>(saver, "listNum")[1] = 1;
+            call(saver, "play");
+            Assert.Equal(new[] { "", "Intro.flac" }, new[] { get<string>(saver, "artist"), get<string>(saver, "title") });
+            call(saver, "timerMusicSaver_Tick", null, EventArgs.Empty);
+            Assert.Single(get<List<int>>(saver, "listNum").FindAll(n => n == 1));
         }
 
         [Fact]

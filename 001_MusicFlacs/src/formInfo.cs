@@ -45,7 +45,7 @@ namespace MusicFlacs
                     numberTitle++;
                     // Only tracks under the current CD folder are listed, though all tracks are
                     // counted.
-                    if (item.Contains(Data.cd + Path.DirectorySeparatorChar))
+                    if (item.Contains(Path.DirectorySeparatorChar + Data.cd + Path.DirectorySeparatorChar))
                     {
                         Data.structExtract info = Data.extractFilename(item);
                         // Each item is "title<TAB>indexEntry". Sorting then runs by title, and the
@@ -75,12 +75,14 @@ namespace MusicFlacs
                     color = System.Drawing.Color.White;
                 var brush = new SolidBrush(color);
                 e.Graphics.DrawString(values[0], e.Font, brush, e.Bounds);
+                brush.Dispose();
                 e.DrawFocusRectangle();
             }
         }
 
         private void listBoxTitles_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (listBoxTitles.SelectedIndex == -1) return;
             string values = listBoxTitles.Items[listBoxTitles.SelectedIndex].ToString();
             string[] item = values.Split('\t');
             // Drops the two-character level marker, for example "x.flac@2" becomes "x.flac".
@@ -101,6 +103,7 @@ namespace MusicFlacs
                 labelId3Album.Text = id3IInfo.Album;
                 labelId3Track.Text = id3IInfo.Track;
             }
+            player.Close();
         }
 
         private DateTime lastKeyPress;
@@ -117,9 +120,9 @@ namespace MusicFlacs
             for (int idx = 0; idx < listBoxTitles.Items.Count; idx++)
             {
                 string item = listBoxTitles.Items[idx].ToString();
-                // Leading zeros are skipped so a numbered title matches on its first letter. The
-                // typed text is not lowered, so upper-case keys never match.
-                if (item.TrimStart('0').ToLower().StartsWith(searchString))
+                // Leading zeros are skipped so a numbered title matches on its first letter, and
+                // both sides are lowered, so the match ignores case.
+                if (item.TrimStart('0').ToLower().StartsWith(searchString.ToLower()))
                 {
                     listBoxTitles.SelectedIndex = idx;
                     break;
@@ -161,7 +164,8 @@ namespace MusicFlacs
             // that is passed on.
             string song = listBoxTitles.Text;
             string[] items = song.Split('\t');
-            form.infoTitlesSelect(items[1]);
+            // With no title selected (an empty list) there is nothing to pass on.
+            if (listBoxTitles.SelectedIndex != -1) form.infoTitlesSelect(items[1]);
         }
     }
 }

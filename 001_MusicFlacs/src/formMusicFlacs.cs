@@ -990,6 +990,7 @@ namespace MusicFlacs {
           toolStripComboBoxAdd();
           toolStripComboBoxSelection.SelectedIndex = 0;
         }
+        formSourcePath.Dispose();
       }
       if (sender == toolStripMenuItemFileExit)
         fileExit();
@@ -1177,6 +1178,7 @@ namespace MusicFlacs {
     private void helpAbout() {
       Form formHelpAbout = new formAbout();
       formHelpAbout.ShowDialog();
+      formHelpAbout.Dispose();
     }
 
     /// <summary>
@@ -1243,6 +1245,8 @@ namespace MusicFlacs {
         Data.player.GetPlayerVolume(ref masterVol_left, ref masterVol_right);
         vScrollBarLeftPlayerVolume.Value = 100 - masterVol_left;
         vScrollBarRightPlayerVolume.Value = 100 - masterVol_right;
+        BlockLeft = false;
+        BlockRight = false;
       }
     }
 
@@ -1305,6 +1309,7 @@ namespace MusicFlacs {
         if ((e.State & DrawItemState.Selected) == DrawItemState.Selected) color = Color.White;
         SolidBrush brush = new SolidBrush(color);
         e.Graphics.DrawString(text, e.Font, brush, rect);
+        brush.Dispose();
         e.DrawFocusRectangle();
       }
     }
@@ -1317,15 +1322,14 @@ namespace MusicFlacs {
     private void listBoxCd_KeyPress(object sender, KeyPressEventArgs e) {
       DateTime keyPressTime = DateTime.Now;
       // Keys typed within 1.5 s of each other build one prefix; after a longer pause the search
-      // restarts. Leading zeros are ignored when matching, and the match is lowercase, so typed
-      // capitals will not match.
+      // restarts. Leading zeros are ignored when matching, and both sides are lowered, so the
+      // match ignores case.
       if ((keyPressTime - lastKeyPress).TotalSeconds >= 1.5)
         searchString = String.Empty;
       searchString += e.KeyChar;
       for (int i = 0; i < listBoxCd.Items.Count; i++) {
         string titles = listBoxCd.Items[i].ToString();
-        // The typed prefix is compared case-sensitively against the lowercased name.
-        if (titles.TrimStart('0').ToLower().StartsWith(searchString)) {
+        if (titles.TrimStart('0').ToLower().StartsWith(searchString.ToLower())) {
           listBoxCd.SelectedIndex = i;
           break;
         }
@@ -1338,9 +1342,9 @@ namespace MusicFlacs {
       listBoxAlbum.Items.Clear();
       for (int j = 0; j < Data.listIndex.Count; j++) {
         string str = Data.listIndex[j];
-        // Matching uses Contains on "cd/" and "cd/album/" (with the path separator), so a name
-        // that also appears inside another path segment can pull in extra entries.
-        if (str.Contains(Data.cd + Path.DirectorySeparatorChar) && str.Contains("@1")) {
+        // Matching uses Contains on "/cd/" and "/cd/album/" (with the path separators), so a name
+        // that also stands as a whole segment elsewhere in a path can pull in extra entries.
+        if (str.Contains(Path.DirectorySeparatorChar + Data.cd + Path.DirectorySeparatorChar) && str.Contains("@1")) {
           int i = str.LastIndexOf(Path.DirectorySeparatorChar);
           listBoxAlbum.Items.Add(str.Substring(i + 1, str.Length - i - 3));
         }
@@ -1358,6 +1362,7 @@ namespace MusicFlacs {
         if ((e.State & DrawItemState.Selected) == DrawItemState.Selected) color = Color.White;
         SolidBrush brush = new SolidBrush(color);
         e.Graphics.DrawString(text, e.Font, brush, rect);
+        brush.Dispose();
         e.DrawFocusRectangle();
       }
     }
@@ -1371,7 +1376,7 @@ namespace MusicFlacs {
       listBoxTitle.Items.Clear();
       for (int j = 0; j < Data.listIndex.Count; j++) {
         string str = Data.listIndex[j];
-        if (str.Contains(Data.cd + Path.DirectorySeparatorChar + Data.album + Path.DirectorySeparatorChar) && str.Contains("@2")) {
+        if (str.Contains(Path.DirectorySeparatorChar + Data.cd + Path.DirectorySeparatorChar + Data.album + Path.DirectorySeparatorChar) && str.Contains("@2")) {
           listBoxTitle.Items.Add(str);
         }
       }
@@ -1399,6 +1404,8 @@ namespace MusicFlacs {
         rect.X = 165;
         rect.Width = 220;
         e.Graphics.DrawString(extraction.title, e.Font, brush, rect);
+        brush.Dispose();
+        sFormat.Dispose();
       }
     }
 
@@ -1421,10 +1428,13 @@ namespace MusicFlacs {
       toolStripStatusLabelSeperator4.Text = " ";
       toolStripStatusLabelYear.Text = "Year: " + id3Info.Year;
       toolStripStatusLabelSeperator5.Text = " ";
-      // extract image
+      // extract image; the previous one is released, and a title without one shows none
+      if (pictureBoxEmbededPicture.Image != null) pictureBoxEmbededPicture.Image.Dispose();
       if (id3Info.Picture.PicturePresent) {
         pictureBoxEmbededPicture.Image = (System.Drawing.Image)id3Info.Picture.Bitmap;
       }
+      else
+        pictureBoxEmbededPicture.Image = null;
       // set the playback duration as maximum value for position progressbar
       progressBarPosition.Minimum = 0;
       progressBarPosition.Maximum = Convert.ToInt32(info.Length.sec);
@@ -1444,9 +1454,7 @@ namespace MusicFlacs {
     }
 
     private void vScrollBarLeftPlayerVolume_ValueChanged(object sender, EventArgs e) {
-      // A block flag set by setPosition suppresses exactly one write and is then cleared. If the
-      // slider value did not change, no event fires and the flag stays set until the next user
-      // move, which is then ignored once.
+      // A block flag, set by setPosition only while it moves the sliders, suppresses that write.
       if (!BlockLeft)
         Data.player.SetPlayerVolume(100 - ((VScrollBar)sender).Value, 100 - vScrollBarRightPlayerVolume.Value);
       BlockLeft = false;

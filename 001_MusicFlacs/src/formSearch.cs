@@ -240,6 +240,8 @@ namespace MusicFlacs
                 recd.X = 165;
                 recd.Width = 220;
                 e.Graphics.DrawString(extract.title, e.Font, brush, recd);
+                brush.Dispose();
+                st.Dispose();
             }
         }
 

@@ -77,9 +77,14 @@ namespace MusicFlacs
 
                 pathMode = Data.listPath[i];
                 // The bar's range is the number of top-level folders, which matches how ParsePath
-                // advances it.
-                progressBarSourceIndex.Maximum = Directory.GetDirectories(pathMode).Length;
-                ParsePath(pathMode);
+                // advances it. A source path that is gone or denied adds nothing to the index.
+                try
+                {
+                    progressBarSourceIndex.Maximum = Directory.GetDirectories(pathMode).Length;
+                    ParsePath(pathMode);
+                }
+                catch (IOException) { }
+                catch (UnauthorizedAccessException) { }
 
                 foreach (string item in defaultList)
                 {
@@ -110,7 +115,9 @@ namespace MusicFlacs
                     progressBarSourceIndex.Value = progress;
                     progress++;
                 }
-                ParsePath(item);
+                // A subfolder that denies access is skipped with its contents.
+                try { ParsePath(item); }
+                catch (UnauthorizedAccessException) { }
             }
         }
 

@@ -184,10 +184,10 @@ namespace MusicSaver
             nr = fname.Substring(0, 2);
             // This assumes a file name like "NN. Artist - Title.ext": four leading characters are
             // skipped and nine removed overall, leaving five at the end for a three-letter
-            // extension. A name with no " - " makes name[1] throw.
-            string[] name = fname.Substring(4, fname.Length -9).Split(new string[] { " - " }, StringSplitOptions.None);
-            artist = name[0];
-            title = name[1];
+            // extension. A name too short for that or with no " - " shows whole as the title.
+            string[] name = fname.Length > 9 ? fname.Substring(4, fname.Length -9).Split(new string[] { " - " }, StringSplitOptions.None) : new string[0];
+            artist = name.Length > 1 ? name[0] : "";
+            title = name.Length > 1 ? name[1] : fname;
 
             player.OpenFile(file, TStreamFormat.sfAutodetect);
             TStreamInfo info = new TStreamInfo();
@@ -198,8 +198,9 @@ namespace MusicSaver
             player.LoadID3Ex(ref id3Ex, true);
 
             // The cover is a square two thirds of the screen height, centred vertically. Without a
-            // picture, the previous cover stays shown.
+            // picture, no cover is shown. The previous cover is released first.
             int minWH = Bounds.Height / 3 * 2;
+            if (pictureBoxCdLabel.Image != null) pictureBoxCdLabel.Image.Dispose();
             if (id3Ex.Picture.PicturePresent)
             {
                 pictureBoxCdLabel.Left = Bounds.Width / 20;
@@ -207,6 +208,10 @@ namespace MusicSaver
                 pictureBoxCdLabel.Width = minWH;
                 pictureBoxCdLabel.Height = minWH;
                 pictureBoxCdLabel.Image = id3Ex.Picture.Bitmap;
+            }
+            else
+            {
+                pictureBoxCdLabel.Image = null;
             }
 
             this.Invalidate();
@@ -267,10 +272,10 @@ namespace MusicSaver
             songPos = new TStreamTime();
             player.GetPosition(ref songPos);
 
-            // songLength is unsigned, so for a track shorter than 500 ms the subtraction wraps to
-            // a huge value and this never fires. Otherwise the next song starts about half a
-            // second before the end, and play runs on every tick that stays past that point.
-            if (songPos.ms > songLength - 500)
+            // The next song starts about half a second before the end, and play runs on every tick
+            // that stays past that point. The 500 ms are added to the position, since songLength
+            // is unsigned: a song that failed to open (length 0) or is shorter ends at once.
+            if (songPos.ms + 500 > songLength)
             {
                 play();
             }
@@ -306,6 +311,7 @@ namespace MusicSaver
 
             Pen pen = new Pen(Color.White);
             e.Graphics.DrawRectangle(pen, barPosH - 8, barPosV, 68, barHeight);
+            pen.Dispose();
 
             /*** progress bar ***/
             SolidBrush brushGreen = new SolidBrush(Color.Green);
@@ -317,6 +323,8 @@ namespace MusicSaver
 
             SolidBrush brushLime = new SolidBrush(Color.Lime);
             e.Graphics.FillRectangle(brushLime, centerH, Bounds.Height / 3 * 2 - 100, barWidth, 20);
+            brushGreen.Dispose();
+            brushLime.Dispose();
 
             using (Font font = new Font("Verdana", 16, FontStyle.Regular, GraphicsUnit.Point))
             {
@@ -328,6 +336,7 @@ namespace MusicSaver
 
                 format.Alignment = StringAlignment.Far;
                 e.Graphics.DrawString(calcTime(songLength), font, Brushes.White, centerH + Bounds.Height / 3 * 2, Bounds.Height / 3 * 2 - 70, format);
+                format.Dispose();
             }
         }
 
@@ -374,6 +383,7 @@ namespace MusicSaver
                 }
 
                 graphics.FillRectangle(vuBrush, x, y + 20 * i, 20, 12);
+                vuBrush.Dispose();
             }
         }
 

@@ -110,6 +110,14 @@ namespace libZPlay
             return true;
         }
 
+        public bool Close()
+        {
+            StopPlayback();
+            fileName = null;
+            info = new TStreamInfo();
+            return true;
+        }
+
         public bool GetStreamInfo(ref TStreamInfo info)
         {
             info = this.info;
