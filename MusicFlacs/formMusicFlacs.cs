@@ -9,7 +9,7 @@ namespace MusicFlacs {
   using System.IO;
 
   public class formMusicFlacs : System.Windows.Forms.Form {
-    #region Create01
+    #region Windows Form Designer generated code
 
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.MenuStrip menuStripMusicFlacs;
@@ -1000,9 +1000,8 @@ namespace MusicFlacs {
           if (str1.Contains("@2")) {
             int j = str1.LastIndexOf(Path.DirectorySeparatorChar);
             string str2 = str1.Substring(j, str1.Length - j - 7);
-            string[] a = str2.Split(new string[] { " - " }, StringSplitOptions.None);
-            int b = a.Length;
-            if (b > 2)
+            string[] parts = str2.Split(new string[] { " - " }, StringSplitOptions.None);
+            if (parts.Length > 2)
               Console.WriteLine(str1);
           }
         }
@@ -1241,10 +1240,10 @@ namespace MusicFlacs {
       if (status.fSlideVolume) {
         BlockLeft = true;
         BlockRight = true;
-        int masterVol_left = 0; int masterVol_right = 0;
-        Data.player.GetPlayerVolume(ref masterVol_left, ref masterVol_right);
-        vScrollBarLeftPlayerVolume.Value = 100 - masterVol_left;
-        vScrollBarRightPlayerVolume.Value = 100 - masterVol_right;
+        int playerVol_left = 0; int playerVol_right = 0;
+        Data.player.GetPlayerVolume(ref playerVol_left, ref playerVol_right);
+        vScrollBarLeftPlayerVolume.Value = 100 - playerVol_left;
+        vScrollBarRightPlayerVolume.Value = 100 - playerVol_right;
         BlockLeft = false;
         BlockRight = false;
       }
@@ -1264,8 +1263,7 @@ namespace MusicFlacs {
         sec = "0" + sec;
       if (min.Length == 1)
         min = "0" + min;
-      string total = min + ":" + sec;
-      return total;
+      return min + ":" + sec;
     }
     
     private void toolStripComboBoxAdd() {
@@ -1328,8 +1326,8 @@ namespace MusicFlacs {
         searchString = String.Empty;
       searchString += e.KeyChar;
       for (int i = 0; i < listBoxCd.Items.Count; i++) {
-        string titles = listBoxCd.Items[i].ToString();
-        if (titles.TrimStart('0').ToLower().StartsWith(searchString.ToLower())) {
+        string cd = listBoxCd.Items[i].ToString();
+        if (cd.TrimStart('0').ToLower().StartsWith(searchString.ToLower())) {
           listBoxCd.SelectedIndex = i;
           break;
         }
@@ -1431,7 +1429,7 @@ namespace MusicFlacs {
       // extract image; the previous one is released, and a title without one shows none
       if (pictureBoxEmbededPicture.Image != null) pictureBoxEmbededPicture.Image.Dispose();
       if (id3Info.Picture.PicturePresent) {
-        pictureBoxEmbededPicture.Image = (System.Drawing.Image)id3Info.Picture.Bitmap;
+        pictureBoxEmbededPicture.Image = id3Info.Picture.Bitmap;
       }
       else
         pictureBoxEmbededPicture.Image = null;
@@ -1505,7 +1503,7 @@ namespace MusicFlacs {
       Data.player.GetStreamInfo(ref songinfo);
       // The click's x offset is scaled to seconds over the bar's pixel width. For example, a click
       // at 50 px on a 173 px bar for a 346 s track gives 100 s.
-      seekpos.sec = Convert.ToUInt32(e.X * songinfo.Length.sec / Convert.ToDouble(((ProgressBar)sender).Size.Width)); ;
+      seekpos.sec = Convert.ToUInt32(e.X * songinfo.Length.sec / Convert.ToDouble(((ProgressBar)sender).Size.Width));
       Data.player.Seek(libZPlay.TTimeFormat.tfSecond, ref seekpos, libZPlay.TSeekMethod.smFromBeginning);
       // Seeking while paused leaves it paused, so the new position is shown without starting
       // sound.
