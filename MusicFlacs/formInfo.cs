@@ -66,10 +66,9 @@ namespace MusicFlacs
             if (e.Index != -1)
             {
                 // Only the part before the tab is drawn, so the index entry stays hidden.
-                var listbox = listBoxTitles.Items[e.Index].ToString();
-                var values = listbox.Split('\t');
+                var item = listBoxTitles.Items[e.Index].ToString();
+                var values = item.Split('\t');
                 e.DrawBackground();
-                var rectangle = e.Bounds;
                 var color = System.Drawing.Color.Black;
                 if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                     color = System.Drawing.Color.White;
@@ -83,25 +82,24 @@ namespace MusicFlacs
         private void listBoxTitles_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (listBoxTitles.SelectedIndex == -1) return;
-            string values = listBoxTitles.Items[listBoxTitles.SelectedIndex].ToString();
-            string[] item = values.Split('\t');
+            string item = listBoxTitles.Items[listBoxTitles.SelectedIndex].ToString();
+            string[] values = item.Split('\t');
             // Drops the two-character level marker, for example "x.flac@2" becomes "x.flac".
-            string filename = item[1].Substring(0, item[1].Length - 2);
+            string filename = values[1].Substring(0, values[1].Length - 2);
             textBoxFilename.Text = filename;
 
-            ZPlay player;
-            TID3InfoEx id3IInfo = new TID3InfoEx();
-            player = new ZPlay();
+            TID3InfoEx id3Info = new TID3InfoEx();
+            ZPlay player = new ZPlay();
             player.OpenFile(filename, TStreamFormat.sfAutodetect);
             // The tag labels change only when tags load; otherwise they keep the previous track's
             // values.
-            if (player.LoadID3Ex(ref id3IInfo, true))
+            if (player.LoadID3Ex(ref id3Info, true))
             {
-                labelId3Title.Text = id3IInfo.Title;
-                labelId3Artist.Text = id3IInfo.Artist;
-                labelId3Year.Text = id3IInfo.Year;
-                labelId3Album.Text = id3IInfo.Album;
-                labelId3Track.Text = id3IInfo.Track;
+                labelId3Title.Text = id3Info.Title;
+                labelId3Artist.Text = id3Info.Artist;
+                labelId3Year.Text = id3Info.Year;
+                labelId3Album.Text = id3Info.Album;
+                labelId3Track.Text = id3Info.Track;
             }
             player.Close();
         }
