@@ -221,7 +221,7 @@ namespace MusicFlacs
                 e.DrawBackground();
                 StringFormat st = new StringFormat();
                 st.Alignment = StringAlignment.Far;
-                Rectangle recd = e.Bounds;
+                Rectangle rect = e.Bounds;
                 Color color = Color.Black;
                 if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                 {
@@ -230,16 +230,16 @@ namespace MusicFlacs
                 SolidBrush brush = new SolidBrush(color);
                 // Fixed columns across the 394-pixel list: number at 0–18 right-aligned, artist at
                 // 20–160, title at 165–385.
-                recd.X = 0;
-                recd.Width = 18;
+                rect.X = 0;
+                rect.Width = 18;
                 // Leading zeros are dropped, so "07" shows as "7" and "00" shows nothing.
-                e.Graphics.DrawString(extract.nummer.TrimStart(new char[] { '0' }), e.Font, brush, recd, st);
-                recd.X = 20;
-                recd.Width = 140;
-                e.Graphics.DrawString(extract.artist, e.Font, brush, recd);
-                recd.X = 165;
-                recd.Width = 220;
-                e.Graphics.DrawString(extract.title, e.Font, brush, recd);
+                e.Graphics.DrawString(extract.nummer.TrimStart('0'), e.Font, brush, rect, st);
+                rect.X = 20;
+                rect.Width = 140;
+                e.Graphics.DrawString(extract.artist, e.Font, brush, rect);
+                rect.X = 165;
+                rect.Width = 220;
+                e.Graphics.DrawString(extract.title, e.Font, brush, rect);
                 brush.Dispose();
                 st.Dispose();
             }

@@ -67,26 +67,26 @@ namespace MusicFlacs
         void CalcIndex()
         {
             Data.listIndex.Clear();
-            defaultList = new List<string>();
+            foundPaths = new List<string>();
             for (int i = 0; i < Data.listPath.Count; i++)
             {
                 // Each source path is collected afresh, and entries are classified relative to
-                // pathMode.
-                defaultList.Clear();
+                // sourcePath.
+                foundPaths.Clear();
                 progress = 0;
 
-                pathMode = Data.listPath[i];
+                sourcePath = Data.listPath[i];
                 // The bar's range is the number of top-level folders, which matches how ParsePath
                 // advances it. A source path that is gone or denied adds nothing to the index.
                 try
                 {
-                    progressBarSourceIndex.Maximum = Directory.GetDirectories(pathMode).Length;
-                    ParsePath(pathMode);
+                    progressBarSourceIndex.Maximum = Directory.GetDirectories(sourcePath).Length;
+                    ParsePath(sourcePath);
                 }
                 catch (IOException) { }
                 catch (UnauthorizedAccessException) { }
 
-                foreach (string item in defaultList)
+                foreach (string item in foundPaths)
                 {
                     CalcPath(item);
                 }
@@ -95,22 +95,22 @@ namespace MusicFlacs
             Files.openIndex();
         }
 
-        static List<string> defaultList = new List<string>();
-        string pathMode;
+        static List<string> foundPaths = new List<string>();
+        string sourcePath;
         /// <summary>
         /// Gathers every folder and file below path, with each folder listed before its contents.
-        /// The bar moves only for folders directly under pathMode.
+        /// The bar moves only for folders directly under sourcePath.
         /// </summary>
         void ParsePath(string path)
         {
             string[] dirs = Directory.GetDirectories(path);
-            defaultList.AddRange(dirs);
-            defaultList.AddRange(Directory.GetFiles(path));
+            foundPaths.AddRange(dirs);
+            foundPaths.AddRange(Directory.GetFiles(path));
 
             foreach (string item in dirs)
             {
-                string test = item.Replace(pathMode + Path.DirectorySeparatorChar, "");
-                if (!test.Contains(Path.DirectorySeparatorChar.ToString()))
+                string relativePath = item.Replace(sourcePath + Path.DirectorySeparatorChar, "");
+                if (!relativePath.Contains(Path.DirectorySeparatorChar.ToString()))
                 {
                     progressBarSourceIndex.Value = progress;
                     progress++;
@@ -127,8 +127,8 @@ namespace MusicFlacs
         /// </summary>
         void CalcPath(string item)
         {
-            string del = item.Replace(pathMode + Path.DirectorySeparatorChar, "");
-            string[] pathArray = del.Split(Path.DirectorySeparatorChar);
+            string relativePath = item.Replace(sourcePath + Path.DirectorySeparatorChar, "");
+            string[] pathArray = relativePath.Split(Path.DirectorySeparatorChar);
 
             if (pathArray.Length == 1 && Directory.Exists(item)) 
             {
