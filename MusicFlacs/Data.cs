@@ -69,9 +69,9 @@ namespace MusicFlacs
             extract.cd = parts[parts.Length - 3];
             extract.album = parts[parts.Length - 2];
             extract.nummer = name.Substring(0, 2);
-            string[] name2 = Path.GetFileNameWithoutExtension(name).Substring(4).Split(new string[] { " - " }, 2, System.StringSplitOptions.None);
-            extract.artist = name2[0];
-            extract.title = name2[1];
+            string[] artistTitle = Path.GetFileNameWithoutExtension(name).Substring(4).Split(new string[] { " - " }, 2, System.StringSplitOptions.None);
+            extract.artist = artistTitle[0];
+            extract.title = artistTitle[1];
             return extract;
         }
     }

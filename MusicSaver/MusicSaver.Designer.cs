@@ -49,8 +49,8 @@ namespace MusicSaver
             this.pictureBoxCdLabel.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBoxCdLabel.TabIndex = 0;
             this.pictureBoxCdLabel.TabStop = false;
-            this.pictureBoxCdLabel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBoxMusicSaver_MouseDown);
-            this.pictureBoxCdLabel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBoxMusicSaver_MouseMove);
+            this.pictureBoxCdLabel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBoxCdLabel_MouseDown);
+            this.pictureBoxCdLabel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBoxCdLabel_MouseMove);
             // 
             // timerMusicSaver
             // 

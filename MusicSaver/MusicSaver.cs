@@ -24,7 +24,6 @@ namespace MusicSaver
         static extern bool GetClientRect(IntPtr hWnd, out Rectangle lpRect);
 
         List<int> listNum = new List<int>();
-        Random rand = new Random();
         ZPlay player = new ZPlay();
         string nr = "";
         string artist = "";
@@ -92,7 +91,7 @@ namespace MusicSaver
             }
         }
 
-        private void pictureBoxMusicSaver_MouseDown(object sender, MouseEventArgs e)
+        private void pictureBoxCdLabel_MouseDown(object sender, MouseEventArgs e)
         {
             if (!previewMode)
             {
@@ -104,7 +103,7 @@ namespace MusicSaver
             mouseMove(e);
         }
 
-        private void pictureBoxMusicSaver_MouseMove(object sender, MouseEventArgs e)
+        private void pictureBoxCdLabel_MouseMove(object sender, MouseEventArgs e)
         {
             // The cover reports its own coordinates; they are moved to the form's, which the form's
             // MouseMove reports, so that a pointer that stands still over the cover is not a move.
@@ -179,8 +178,8 @@ namespace MusicSaver
         {
             string file = Data.listPlaylist[num];
 
-            string[] filename = file.Split(Path.DirectorySeparatorChar);
-            string fname = filename[filename.Length - 1];
+            string[] pathParts = file.Split(Path.DirectorySeparatorChar);
+            string fname = pathParts[pathParts.Length - 1];
             nr = fname.Substring(0, 2);
             // This assumes a file name like "NN. Artist - Title.ext": four leading characters are
             // skipped and nine removed overall, leaving five at the end for a three-letter
@@ -319,7 +318,7 @@ namespace MusicSaver
 
             // This is the played fraction times the bar width (two thirds of the height). For
             // example, 60000 of 240000 ms on a 1080-pixel screen gives 0.25 × 720 = 180 px.
-            int barWidth = (int)(((float)songPos.ms / (float)songLength) * (float)Bounds.Height / 3 * 2);
+            int barWidth = (int)(((float)songPos.ms / songLength) * Bounds.Height / 3 * 2);
 
             SolidBrush brushLime = new SolidBrush(Color.Lime);
             e.Graphics.FillRectangle(brushLime, centerH, Bounds.Height / 3 * 2 - 100, barWidth, 20);
@@ -344,8 +343,7 @@ namespace MusicSaver
         {
             // The library draws straight onto a device context. The HDC must be released before
             // the Graphics object is used again.
-            IntPtr hdc = new IntPtr();
-            hdc = e.Graphics.GetHdc();
+            IntPtr hdc = e.Graphics.GetHdc();
 
             player.DrawFFTGraphOnHDC(hdc, 0, 0, pictureBoxFft.Width, pictureBoxFft.Height);
 
@@ -404,9 +402,7 @@ namespace MusicSaver
             {
                 min = @"0" + min;
             }
-            string calc = min + @":" + sec;
-
-            return calc;
+            return min + @":" + sec;
         }
     }
 }

@@ -165,7 +165,7 @@ namespace MusicTests
             MusicSaver.MusicSaver saver = startSaver(true);
             PictureBox cover = get<PictureBox>(saver, "pictureBoxCdLabel");
             call(saver, "MusicSaver_MouseMove", saver, new MouseEventArgs(MouseButtons.None, 0, 300, 200, 0));
-            call(saver, "pictureBoxMusicSaver_MouseMove", cover, new MouseEventArgs(MouseButtons.None, 0, 300 - cover.Left, 200 - cover.Top, 0));
+            call(saver, "pictureBoxCdLabel_MouseMove", cover, new MouseEventArgs(MouseButtons.None, 0, 300 - cover.Left, 200 - cover.Top, 0));
             Assert.True(saver.Visible);
         }
 }
